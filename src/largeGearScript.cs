@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class largegearScript : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Two degrees per frame, so the speed follows the frame rate.
+		transform.Rotate (0,0,2);
+	}
+}
