@@ -256,9 +256,9 @@ public class finishline : MonoBehaviour
 		int playerpos = PlayerPrefs.GetInt ("playercar");
 
 		if (finish == 1) {
-			// Positions are zero-based (postext shows pos + 1), so a player behind lastposnum has
-			// lost.
-			if (playerpos > lastposnum) {
+			// Positions are zero-based (postext shows pos + 1), so a player at or behind lastposnum
+			// has lost.
+			if (playerpos >= lastposnum) {
 				print ("aa");
 				Time.timeScale = 0;
 
@@ -407,8 +407,8 @@ public class finishline : MonoBehaviour
 		if (mywc2.GetGroundHit (out hit) || mywc3.GetGroundHit (out hit) || mywc4.GetGroundHit (out hit) || mywc5.GetGroundHit (out hit) || mywc6.GetGroundHit (out hit) || mywc7.GetGroundHit (out hit) || mywc8.GetGroundHit (out hit) || mywc9.GetGroundHit (out hit) || mywc10.GetGroundHit (out hit) || mywc111.GetGroundHit (out hit)) {
 			if (hit.collider.gameObject == finishlinee) {
 
-				// Only acts when finish is already 1, so this branch alone never raises the flag.
-				if (finish == 1) {
+				// The first rival on the line raises finish, once, and closes the wall.
+				if (finish == 0) {
 
 
 					carwall.SetActive (true);

@@ -76,6 +76,14 @@ public abstract class GameTest : IDisposable
 		return GameObject.Find (name).GetComponent<T> ();
 	}
 
+	/// <summary>
+	/// The names of the parts that are active, in order.
+	/// </summary>
+	protected static string Shown (params GameObject[] parts)
+	{
+		return string.Join (" ", Array.ConvertAll (Array.FindAll (parts, p => p.activeSelf), p => p.name));
+	}
+
 	protected static void Run (int frames, float seconds)
 	{
 		for (int i = 0; i < frames; i++) {
