@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class largegearScript : MonoBehaviour {
+public class largeGearScript : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
