@@ -118,8 +118,8 @@ namespace UnityEngine
 		static List<MonoBehaviour> Behaviours ()
 		{
 			List<MonoBehaviour> behaviours = new List<MonoBehaviour> ();
-			foreach (GameObject o in objects.ToArray ()) {
-				foreach (Component component in o.components.ToArray ()) {
+			foreach (GameObject o in objects) {
+				foreach (Component component in o.components) {
 					if (component is MonoBehaviour behaviour) {
 						behaviours.Add (behaviour);
 					}
