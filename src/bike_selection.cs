@@ -82,7 +82,7 @@ public class bike_selection : MonoBehaviour
         left1.SetActive(true);
     }
     /// <summary>
-    /// left11 and left22 both return to bike1; each hides the left arrow that led to it.
+    /// left11 and left22 both return to bike1; each hides the left arrow that led to it and right1.
     /// </summary>
     public void left22()
     {
@@ -90,6 +90,7 @@ public class bike_selection : MonoBehaviour
         bike2.SetActive(false);
         right.SetActive(true);
         left1.SetActive(false);
+        right1.SetActive(false);
     }
 
 }

@@ -50,7 +50,7 @@ public class ShowroomTests : GameTest
 			typeof (bike_selection).GetMethod (handler).Invoke (bikes, null);
 			shown += "; " + Shown (parts);
 		}
-		Assert.Equal ("bike1 right; bike2 right1 left2; bike3 left2; bike2 right1 left1; bike1 right right1; bike2 right1 left2; bike1 right", shown);
+		Assert.Equal ("bike1 right; bike2 right1 left2; bike3 left2; bike2 right1 left1; bike1 right; bike2 right1 left2; bike1 right", shown);
 	}
 
 	[Fact]
