@@ -51,9 +51,11 @@ public class levels : MonoBehaviour
 
 		loadingg.SetActive (true);
 		StartCoroutine (loading_panel ());
-		// Unlocks bus2 in the showroom. Later buttons do not set it, so level 4 and beyond keep
-		// the last value.
-		PlayerPrefs.SetInt ("bike", 1);
+		// Unlocks bus2 in the showroom, without relocking bus3 after level 3. Later buttons do not
+		// set it, so level 4 and beyond keep the last value.
+		if (PlayerPrefs.GetInt ("bike") < 1) {
+			PlayerPrefs.SetInt ("bike", 1);
+		}
 		SceneManager.LoadScene (5);
 		levelno = 2;
 		GetComponent<AudioSource>().Play ();

@@ -75,6 +75,9 @@ public class ShowroomTests : GameTest
 			Assert.EndsWith ("ad: interstitial\n", Written);
 			Assert.Equal (n < 2 ? 0 : n < 3 ? 1 : 2, PlayerPrefs.GetInt ("bike"));
 		}
+		Open (3);
+		Find<levels> ("levels").level2 ();
+		Assert.Equal (2, PlayerPrefs.GetInt ("bike"));
 	}
 
 	[Fact]
