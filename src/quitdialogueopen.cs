@@ -9,13 +9,13 @@ public  class quitdialogueopen : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
+		// Clears a pause of global audio left by the previous scene; a later sound-off stands.
+		AudioListener.pause = false;
 	}
 	
 	// Update is called once per frame
 	void Update ()
 	{
-		// Runs every frame, so any other pause of global audio is undone at once.
-		AudioListener.pause = false;
 		if (Input.GetKey (KeyCode.Escape)) {
 			exitdialoguebox.SetActive (true);
 		}

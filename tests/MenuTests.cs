@@ -80,7 +80,12 @@ public class MenuTests : GameTest
 		sound buttons = Add<sound> ("sound");
 		buttons.musicon = Make ("on");
 		buttons.musicoff = Make ("off", false);
+		AudioListener.pause = true;
+		Add<quitdialogueopen> ("quit dialog opener").exitdialoguebox = Make ("quit dialog", false);
+		Player.Frame (0);
+		Assert.False (AudioListener.pause);
 		buttons.soundoff ();
+		Player.Frame (0);
 		Assert.True (AudioListener.pause);
 		Assert.Equal ("off", Shown (buttons.musicon, buttons.musicoff));
 		buttons.soundon ();
