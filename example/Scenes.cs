@@ -23,7 +23,7 @@ public static class Scenes
 		}
 	}
 
-	static GameObject Make (string name, bool active = true)
+	public static GameObject Make (string name, bool active = true)
 	{
 		GameObject o = new GameObject (name);
 		o.SetActive (active);

@@ -61,9 +61,7 @@ public abstract class GameTest : IDisposable
 
 	protected static GameObject Make (string name, bool active = true)
 	{
-		GameObject o = new GameObject (name);
-		o.SetActive (active);
-		return o;
+		return Scenes.Make (name, active);
 	}
 
 	protected static T Add<T> (string name) where T : Component, new()
