@@ -3,10 +3,6 @@ using UnityEngine.SceneManagement;
 
 public class backButtonNew : MonoBehaviour
 {
-    public backButtonNew()
-    {
-
-    }
     void Start()
     {
 

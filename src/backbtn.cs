@@ -3,10 +3,6 @@ using UnityStandardAssets.CrossPlatformInput;
 
 public class backbtn : MonoBehaviour
 {
-    public backbtn()
-    {
-
-    }
     void Start()
     {
 

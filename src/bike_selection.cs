@@ -17,9 +17,6 @@ public class bike_selection : MonoBehaviour
     public GameObject left2;
 
 	// Use this for initialization
-    public bike_selection()
-    {
-    }
 	/// <summary>
 	/// Starts on bike1 with only the right arrow visible.
 	/// </summary>

@@ -8,10 +8,6 @@ public class brake : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     /// Static, so all brake buttons share one flag that other scripts can read without a reference.
     /// </summary>
     public static bool pressed;
-    public brake()
-    {
-
-    }
     void Start()
     {
 

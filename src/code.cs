@@ -5,10 +5,6 @@ public class code : MonoBehaviour
 {
     public GameObject[] images;
     int unlockedLevels;
-    public code()
-    {
-
-    }
     // Start is called before the first frame update
     void Start()
     {

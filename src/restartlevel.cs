@@ -2,10 +2,6 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 public class restartlevel : MonoBehaviour
 {
-    public restartlevel()
-    {
-
-    }
     // Use this for initialization
     void Start()
     {
