@@ -9,7 +9,7 @@ public class code : MonoBehaviour
     void Start()
     {
         unlockedLevels = PlayerPrefs.GetInt("levels");
-        LevelUnocl();     
+        LevelUnlock();     
     }
 
     // Update is called once per frame
@@ -18,7 +18,7 @@ public class code : MonoBehaviour
 
     }
 
-    void LevelUnocl()
+    void LevelUnlock()
     {
         // Hides images[i-2] for levels 2 to unlockedLevels: with 3, images 0 and 1. A missing key
         // reads 0, hiding none.
