@@ -18,7 +18,7 @@ public class leftarrow : MonoBehaviour
 	public GameObject lock3text;
 	public int valueforlock;
 
-	int isjeeplocked;
+	int busunlock;
 
 	bool isbusselected;
 
@@ -33,7 +33,7 @@ public class leftarrow : MonoBehaviour
 	{
 		// The "bike" value is written by the level buttons: 1 after level 2, 2 after level 3. A
 		// missing key reads as 0, which means only bus1 is unlocked.
-		isjeeplocked = PlayerPrefs.GetInt ("bike");
+		busunlock = PlayerPrefs.GetInt ("bike");
 
 	}
 	
@@ -41,11 +41,11 @@ public class leftarrow : MonoBehaviour
 	void Update ()
 	{
 
-		Debug.Log ("" + isjeeplocked);
-		if (isjeeplocked == 1) {
+		Debug.Log ("" + busunlock);
+		if (busunlock == 1) {
 			iscar2unlocked = true;
 		}
-		if (isjeeplocked == 2) {
+		if (busunlock == 2) {
 			iscar2unlocked = true;
 			iscar3unlocked = true;
 		

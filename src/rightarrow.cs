@@ -15,7 +15,7 @@ public class rightarrow : MonoBehaviour
 
 	public GameObject selectbtn;
 
-	int isjeeplocked;
+	int busunlock;
 
 	public GameObject lock2text;
 	public GameObject lock3text;
@@ -33,7 +33,7 @@ public class rightarrow : MonoBehaviour
 	void Start ()
 	{
 		// Read once on Start, so an unlock made later only shows after this object is recreated.
-		isjeeplocked = PlayerPrefs.GetInt ("bike");
+		busunlock = PlayerPrefs.GetInt ("bike");
 
 
 
@@ -43,25 +43,25 @@ public class rightarrow : MonoBehaviour
 	void Update ()
 	{
 
-		Debug.Log ("" + isjeeplocked);
+		Debug.Log ("" + busunlock);
 		// Unlock flags are only ever set to true, never cleared.
-		if (isjeeplocked == 1) {
+		if (busunlock == 1) {
 			iscar2unlocked = true;
 		}
-		if (isjeeplocked == 2) {
+		if (busunlock == 2) {
 			Debug.Log ("works");
 			iscar2unlocked = true;
 			iscar3unlocked = true;
 
 		}
-		if (isjeeplocked == 3) {
+		if (busunlock == 3) {
 
 			iscar2unlocked = true;
 			iscar3unlocked = true;
 			iscar4unlocked = true;
 		}
 
-		if (isjeeplocked == 5) {
+		if (busunlock == 5) {
 
 			iscar2unlocked = true;
 			iscar3unlocked = true;
