@@ -11,8 +11,6 @@ public class playgame : MonoBehaviour
     void Start()
     {
 
-        string userId = "YOUR_APP_KEY";
-        string myString = myUID.ToString();
         // timeScale persists across scene loads, so this undoes any pause left by an earlier
         // scene.
         Time.timeScale = 1;
@@ -69,8 +67,6 @@ public class playgame : MonoBehaviour
 
     void VideoAvailabilityChangedEvent(bool available)
     {
-
-        bool rewardedVideoAvailability = available;
     }
 
     void VideoStartEvent()
