@@ -21,8 +21,8 @@ public class carScript : MonoBehaviour {
 		}
 		if(go == true){
 
-		wheelRR.motorTorque = enginePower*1;
-		wheelRL.motorTorque = enginePower*1;
+		wheelRR.motorTorque = enginePower;
+		wheelRL.motorTorque = enginePower;
 
 		}
 	}
