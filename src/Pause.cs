@@ -8,7 +8,7 @@ public class Pause : MonoBehaviour
     private float deltaTime;
     private static string outputMessage = string.Empty;
 
-    public                               static string OutputMessage
+    public static string OutputMessage
     {
         set { outputMessage = value; }
     }

@@ -13,7 +13,7 @@ public class backtomain : MonoBehaviour
     public GameObject pausemenu;
     private static string outputMessage = string.Empty;
 
-    public                               static string OutputMessage
+    public static string OutputMessage
     {
         set { outputMessage = value; }
     }
